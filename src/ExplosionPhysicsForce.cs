@@ -23,6 +23,7 @@ namespace UnityStandardAssets.Effects
             // Reading material gives this renderer its own copy, so the colour change affects only
             // this obstacle.
             m1 = m.material;
+            StartCoroutine(Start1());
 	
         }
 

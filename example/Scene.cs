@@ -1,0 +1,30 @@
+// Plays the engine's part: dotnet run -- TAG:DISTANCE ... puts a body of each tag at that distance
+// from the obstacle, starts the script, steps one frame, then has each body hit the obstacle in turn.
+using System;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityStandardAssets.Effects;
+
+var obstacle = new GameObject("Obstacle");
+obstacle.AddComponent<AudioSource>();
+obstacle.AddComponent<MeshRenderer>();
+obstacle.AddComponent<ParticleSystemMultiplier>();
+var script = obstacle.AddComponent<ExplosionPhysicsForce>();
+script.ps = new ParticleSystem();
+var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+typeof(ExplosionPhysicsForce).GetField("t", flags).SetValue(script, new Text());
+var bodies = Array.ConvertAll(args, arg =>
+{
+    var body = new GameObject(arg.Split(':')[0]);
+    body.transform.position = new Vector3(float.Parse(arg.Split(':')[1]), 0, 0);
+    body.AddComponent<Collider>();
+    body.AddComponent<Rigidbody>();
+    return body;
+});
+Call("Start");
+MonoBehaviour.Frame();
+foreach (var body in bodies) Call("OnCollisionEnter", new Collision(body));
+
+void Call(string name, params object[] parameters) =>
+    typeof(ExplosionPhysicsForce).GetMethod(name, flags).Invoke(script, parameters);

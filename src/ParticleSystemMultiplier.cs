@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace UnityStandardAssets.Effects
+{
+    public class ParticleSystemMultiplier : MonoBehaviour
+    {
+        public float multiplier = 1;
+    }
+}
