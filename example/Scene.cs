@@ -16,8 +16,9 @@ var flags = BindingFlags.NonPublic | BindingFlags.Instance;
 typeof(ExplosionPhysicsForce).GetField("t", flags).SetValue(script, new Text());
 var bodies = Array.ConvertAll(args, arg =>
 {
-    var body = new GameObject(arg.Split(':')[0]);
-    body.transform.position = new Vector3(float.Parse(arg.Split(':')[1]), 0, 0);
+    var parts = arg.Split(':');
+    var body = new GameObject(parts[0]);
+    body.transform.position = new Vector3(float.Parse(parts[1]), 0, 0);
     body.AddComponent<Collider>();
     body.AddComponent<Rigidbody>();
     return body;
