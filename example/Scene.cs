@@ -1,5 +1,5 @@
-// Plays the engine's part: dotnet run -- TAG:DISTANCE ... puts a body of each tag at that distance
-// from the obstacle, starts the script, steps one frame, then has each body hit the obstacle in turn.
+// Plays the engine's part: puts a body at each TAG:DISTANCE from the obstacle, starts the script,
+// steps one frame, then has each body hit it in turn.
 using System;
 using System.Reflection;
 using UnityEngine;

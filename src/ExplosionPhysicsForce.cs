@@ -59,7 +59,7 @@ namespace UnityStandardAssets.Effects
         	// The ex flag makes the sound, vibration and particles fire only on the first player
         	// contact, even if more collisions arrive before the destroy.
         	if (col.gameObject.tag == "Player" && ex==false){
-        		a.Play();
+        		AudioSource.PlayClipAtPoint(a.clip, transform.position);
         		Handheld.Vibrate();
 	   			Instantiate(ps,transform.position,transform.rotation);
 	   			ex=true;

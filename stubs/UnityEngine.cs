@@ -1,5 +1,4 @@
-// A plain stand-in for the engine, which can't be had here: the members that the script and the example
-// call. It prints each effect that a player would see, hear or feel, one line each.
+// A plain stand-in for the engine: the members that the script and the example call; each effect prints a line.
 global using Vector3 = System.Numerics.Vector3;
 using System;
 using System.Collections;
@@ -54,7 +53,12 @@ namespace UnityEngine
     }
 
     public class Collider : MonoBehaviour { public Rigidbody attachedRigidbody => GetComponent<Rigidbody>(); }
-    public class AudioSource : MonoBehaviour { public void Play() => Console.WriteLine("sound"); }
+    public class AudioSource : MonoBehaviour
+    {
+        public AudioClip clip;
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position) => Console.WriteLine("sound");
+    }
+    public class AudioClip { }
     public class MeshRenderer : MonoBehaviour { public Material material = new(); }
     public class Material { public Color color { set => Console.WriteLine(value); } }
     public class ParticleSystem : MonoBehaviour { }
