@@ -1,4 +1,4 @@
-// A plain stand-in for the engine: the members that the script and the example call; each effect prints a line.
+// A plain stand-in for the engine: each effect prints a line.
 global using Vector3 = System.Numerics.Vector3;
 using System;
 using System.Collections;
@@ -37,11 +37,8 @@ namespace UnityEngine
         public void StartCoroutine(IEnumerator routine) { if (routine.MoveNext()) routines.Add(routine); }
         public static void Frame() => routines.RemoveAll(routine => !routine.MoveNext());
 
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation)
-        {
+        public static void Instantiate<T>(T original, Vector3 position, Quaternion rotation) =>
             Console.WriteLine($"{original} at {position}");
-            return original;
-        }
 
         public static void Destroy(GameObject obj) { if (GameObject.scene.Remove(obj)) Console.WriteLine($"{obj.tag} destroyed"); }
     }
