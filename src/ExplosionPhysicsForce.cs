@@ -10,7 +10,7 @@ namespace UnityStandardAssets.Effects
     {
     	
     	private MeshRenderer m;
-    	private Material m1;
+    	private Material material;
         public ParticleSystem ps;
     	public AudioSource a;
         [SerializeField] private Text t;
@@ -22,7 +22,7 @@ namespace UnityStandardAssets.Effects
             m = GetComponent<MeshRenderer>();
             // Reading material gives this renderer its own copy, so the colour change affects only
             // this obstacle.
-            m1 = m.material;
+            material = m.material;
             StartCoroutine(Start1());
 	
         }
@@ -68,7 +68,7 @@ namespace UnityStandardAssets.Effects
 		        Collider[] colliders = Physics.OverlapSphere(explosionPos, 10);
 		        foreach (Collider hit in colliders){
 		            Rigidbody rb = hit.GetComponent<Rigidbody>();
-		            m1.color = new Color(0.0f, 0.0f, 0.0f);
+		            material.color = new Color(0.0f, 0.0f, 0.0f);
 		            if (rb != null) rb.AddExplosionForce(1000000, explosionPos, 10, 3.0F);
 		            // Destroy is deferred to the end of the frame, so the remaining hits in this
 		            // loop still get their force.
