@@ -23,11 +23,11 @@ namespace UnityStandardAssets.Effects
             // Reading material gives this renderer its own copy, so the colour change affects only
             // this obstacle.
             material = m.material;
-            StartCoroutine(Start1());
+            StartCoroutine(DelayedStart());
 	
         }
 
-        private IEnumerator Start1()
+        private IEnumerator DelayedStart()
         {
             // wait one frame because some explosions instantiate debris which should then
             // be pushed by physics force
